@@ -64,6 +64,7 @@ namespace SystemResourceView
         /// <param name="vControl"></param>
         public void AddControl(Control vControl)
         {
+            this.panel_AddControl.Controls.Add(vControl);
         }
 
         /// <summary>
@@ -72,6 +73,7 @@ namespace SystemResourceView
         /// <param name="vControls"></param>
         public void AddControlRectange(Control[] vControls) 
         {
+            this.panel_AddControl.Controls.AddRange(vControls);
         }
 
         /// <summary>
@@ -80,6 +82,7 @@ namespace SystemResourceView
         /// <param name="vControl"></param>
         public void DelControl(Control vControl)
         { 
+            this.panel_AddControl.Controls.Remove(vControl);
         }
 
         /// <summary>
@@ -87,6 +90,7 @@ namespace SystemResourceView
         /// </summary>
         public void DelAllControl()
         { 
+            this.panel_AddControl.Controls.Clear();
         }
 
         /// <summary>
@@ -96,6 +100,7 @@ namespace SystemResourceView
         /// <param name="vLocationPoint"></param>
         public void SetControlLocation(Control vControl, Point vLocationPoint)
         { 
+            vControl.Location = vLocationPoint;
         }
 
         /// <summary>

@@ -117,7 +117,13 @@ namespace SystemResourceView
                 args[6] = vSystemInfo.SystemIntroduce;
                 vXtmc = vSystemInfo.SystemName;
             }
-            string sshow = string.Format(@"", args);
+            string sshow = string.Format(@"系统版本号:{0}
+投产年度:{1}
+项目用户总监:{2}
+项目监督:{3}
+项目经理:{4}
+项目开发人员名单:{5}
+系统功能介绍:{6}", args);
             InitShow(sshow);
             this.Text = vXtmc;
         }

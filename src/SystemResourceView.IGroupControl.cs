@@ -85,6 +85,12 @@ namespace SystemResourceView
       void SetImage(System.Drawing.Image vImage);
     }
     /// <summary>
+    /// 定义卡片显示接口.
+    /// </summary>
+    public interface ICardInterface : InterfaceBase
+    {
+    }
+    /// <summary>
     /// 定义树接口信息.
     /// </summary>
     public interface ITreeBase

@@ -38,7 +38,7 @@ namespace SystemResourceView
         /// <param name="PopMenu">右键菜单.</param>
         public void SetPopMeun(DevExpress.XtraBars.PopupMenu PopMenu)
         {
-
+            PopMenu.Manager.SetPopupContextMenu(this.treeList_Base, PopMenu);
         }
 
         /// <summary> 
