@@ -8,12 +8,6 @@ namespace DevExpress.XtraBars
 {
     public class ItemClickEventArgs : System.EventArgs
     {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
-        public BarItem Item { get; private set; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -34,7 +28,7 @@ namespace DevExpress.XtraBars
         internal void PerformClick()
         {
             if (ItemClick != null)
-                ItemClick(this, new ItemClickEventArgs(this));
+                ItemClick(this, new ItemClickEventArgs());
         }
     }
 
