@@ -138,11 +138,13 @@ namespace DevExpress.XtraBars
         internal ContextMenuStrip Strip { get; private set; }
 
         /// <summary>
-        /// The entries are made anew each time, so they show the items' captions of that moment.
+        /// The entries are made anew each time, so they show the items' captions of that moment;
+        /// the old ones are disposed, which also takes them off the strip.
         /// </summary>
         private void Strip_Opening(object sender, CancelEventArgs e)
         {
-            Strip.Items.Clear();
+            while (Strip.Items.Count > 0)
+                Strip.Items[0].Dispose();
             foreach (LinkPersistInfo vLink in linksPersistInfo)
             {
                 if (vLink.BeginGroup && Strip.Items.Count > 0)
