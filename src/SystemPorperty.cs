@@ -116,6 +116,8 @@ namespace SystemResourceView
                 args[5] = vSystemInfo.ProjectDevelopers;
                 args[6] = vSystemInfo.SystemIntroduce;
                 vXtmc = vSystemInfo.SystemName;
+                this.labelControl2.Text = vSystemInfo.SystemCopyright;
+                this.labelControl4.Text = vSystemInfo.SupportTelephone;
             }
             string sshow = string.Format(@"系统版本号:{0}
 投产年度:{1}

@@ -11,7 +11,7 @@ namespace Global
         private static Dictionary<string, string> texts;
 
         /// <summary>
-        /// 获取指定语言,分节及键的文字;没有保存时返回 null.
+        /// 获取指定语言,分节及键的文字;该语言没有时取 zh-CN 的文字,都没有时返回 null.
         /// </summary>
         /// <param name="culture">语言名称.</param>
         /// <param name="section">分节,如 SystemResourceView.Pictrue.</param>
@@ -21,7 +21,8 @@ namespace Global
             if (texts == null)
                 texts = Load();
             string value;
-            texts.TryGetValue(culture + "|" + section + "|" + key, out value);
+            if (!texts.TryGetValue(culture + "|" + section + "|" + key, out value))
+                texts.TryGetValue("zh-CN|" + section + "|" + key, out value);
             return value;
         }
 

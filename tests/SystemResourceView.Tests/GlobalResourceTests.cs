@@ -18,5 +18,11 @@ namespace SystemResourceView.Tests
                 Assert.Equal("系统名称", Ui.Find<LinkLabel>(vCard, "linkLabel_SystemName").Text);
             }
         }
+
+        [Fact]
+        public void CultureWithoutTexts_GetsTheZhCnTexts()
+        {
+            Assert.Equal("确定", Global.GlobalResource.GetResourceValue("en-US", "SystemResourceView.SystemPorperty", "simpleButton_Ok.Text"));
+        }
     }
 }

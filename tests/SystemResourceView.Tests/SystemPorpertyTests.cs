@@ -13,6 +13,8 @@ namespace SystemResourceView.Tests
             vInfo.SystemVersion = "1.2";
             vInfo.ProjectDevelopers = "张三,李四";
             vInfo.SystemIntroduce = "发药管理";
+            vInfo.SystemCopyright = "信息中心";
+            vInfo.SupportTelephone = "010-2222";
 
             using (SystemPorperty vDialog = new SystemPorperty(vInfo))
             {
@@ -22,6 +24,8 @@ namespace SystemResourceView.Tests
                 Assert.Contains("系统版本号:1.2", vText);
                 Assert.Contains("项目开发人员名单:张三,李四", vText);
                 Assert.Contains("系统功能介绍:发药管理", vText);
+                Assert.Equal("信息中心", Ui.Find<Label>(vDialog, "labelControl2").Text);
+                Assert.Equal("010-2222", Ui.Find<Label>(vDialog, "labelControl4").Text);
             }
         }
     }
