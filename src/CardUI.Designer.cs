@@ -268,7 +268,7 @@ namespace SystemResourceView
         private void InitializeComponent()
         {
 
-            this.components = (System.ComponentModel.IContainer)(new System.ComponentModel.Container());
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SystemResourceView.CardUI));
             this.toolTip = new DevExpress.Utils.ToolTipController(this.components);
             this.panel_BarImage = new System.Windows.Forms.Panel();
