@@ -34,7 +34,7 @@ namespace SystemResourceView
                 vData[10] = vSystemInfo.SystemCopyright;
                 vData[11] = vSystemInfo.SupportTelephone;
             }
-            // The array is passed as the whole argument list, so slot N fills placeholder {N`}`; a
+            // The array is passed as the whole argument list, so slot N fills placeholder {N}; a
             // null property prints as empty text.
             return string.Format(ShowInfo, vData);
         }
